@@ -32,6 +32,21 @@ namespace GraphDrawer
 				MessageBox.Show("Values must be integer", "Error", MessageBoxButton.OK, MessageBoxImage.Warning);
 				return;
 			}
+			if (vertexCount <= 0)
+				return;
+
+			// Each 10x10 dot lies wholly inside the canvas.
+			Vertex[] vertex = new Vertex[vertexCount];
+			for (int i = 0; i < vertexCount; i++)
+			{
+				vertex[i] = new Vertex(rand.Next((int)canvas.ActualWidth - 10), rand.Next((int)canvas.ActualHeight - 10));
+				DrawVertex(null, canvas, vertex[i]);
+			}
+			for (int i = 0; i < edgeCount; i++)
+			{
+				Edge edge = new Edge(null, vertex[rand.Next(vertexCount)], vertex[rand.Next(vertexCount)]);
+				DrawEdge(canvas, null, edge);
+			}
 		}
 
 		public void DrawEdge(Canvas canvas, Line line, Edge edge)
