@@ -1,5 +1,4 @@
 using System;
-using System.Security.Policy;
 using System.Windows.Controls;
 using System.Windows.Media;
 
@@ -18,7 +17,7 @@ namespace GraphDrawer
 		{
 			// Each arrowed edge grows the arrays by one past the shared edge count and writes back
 			// the new count, so both edge kinds share one counter.
-			int newSize = EdgeArray.edgeCount; newSize++;
+			int newSize = EdgeArray.edgeCount + 1;
 			Array.Resize(ref edge, newSize);
 			Array.Resize(ref line, newSize);
 
