@@ -88,7 +88,7 @@ namespace GraphDrawer
     }
 
     /// <summary>
-    /// Parallel arrays indexed by edge number; line, label and ArrowLine entries at an index belong
+    /// Parallel arrays indexed by edge number; line, label and arrowLine entries at an index belong
     /// to the edge at the same index.
     /// </summary>
     public class EdgeArray
@@ -100,7 +100,7 @@ namespace GraphDrawer
         public static Edge[] edge = new Edge[edgeCount]; 
         public static Line[] line = new Line[edgeCount];
         public static Label[] label = new Label[edgeCount];
-        public static ArrowLine[] ArrowLine = new ArrowLine[edgeCount];
+        public static ArrowLine[] arrowLine = new ArrowLine[edgeCount];
         public static int edgeCount = 0;
         public static void AddEdge(Canvas canvas, Vertex v1, Vertex v2)
         {
@@ -158,19 +158,19 @@ namespace GraphDrawer
         {
             edgeCount++;
             Array.Resize(ref edge, edgeCount);
-            Array.Resize(ref ArrowLine, edgeCount);
+            Array.Resize(ref arrowLine, edgeCount);
             Array.Resize(ref line, edgeCount);
             // The line array is resized but its new slot stays null; the drawn shape lives only in
-            // ArrowLine.
-            ArrowLine[edgeCount - 1] = new ArrowLine();           
-            edge[edgeCount - 1] = new Edge(ArrowLine[edgeCount - 1], v1, v2);
-            ArrowLine[edgeCount - 1].Stroke = new SolidColorBrush(Color.FromRgb(0, 0, 0));
-            ArrowLine[edgeCount - 1].StrokeThickness = 2;
-            ArrowLine[edgeCount - 1].X1 = v1.CenterByX;
-            ArrowLine[edgeCount - 1].Y1 = v1.CenterByY;
-            ArrowLine[edgeCount - 1].X2 = v2.CenterByX;
-            ArrowLine[edgeCount - 1].Y2 = v2.CenterByY;
-            canvas.Children.Add(ArrowLine[edgeCount - 1]);
+            // arrowLine.
+            arrowLine[edgeCount - 1] = new ArrowLine();           
+            edge[edgeCount - 1] = new Edge(arrowLine[edgeCount - 1], v1, v2);
+            arrowLine[edgeCount - 1].Stroke = new SolidColorBrush(Color.FromRgb(0, 0, 0));
+            arrowLine[edgeCount - 1].StrokeThickness = 2;
+            arrowLine[edgeCount - 1].X1 = v1.CenterByX;
+            arrowLine[edgeCount - 1].Y1 = v1.CenterByY;
+            arrowLine[edgeCount - 1].X2 = v2.CenterByX;
+            arrowLine[edgeCount - 1].Y2 = v2.CenterByY;
+            canvas.Children.Add(arrowLine[edgeCount - 1]);
 
         }
         public static void AddArrowedEdge(Canvas canvas, Vertex v1, Vertex v2, System.Windows.Media.Color lineColor,int Weight)
@@ -179,15 +179,15 @@ namespace GraphDrawer
             Array.Resize(ref edge, edgeCount);
             Array.Resize(ref line, edgeCount);
             Array.Resize(ref label, edgeCount);
-            Array.Resize(ref ArrowLine, edgeCount);
-            ArrowLine[edgeCount - 1] = new ArrowLine();
-            edge[edgeCount - 1] = new Edge(ArrowLine[edgeCount - 1], v1, v2) ;
-            ArrowLine[edgeCount - 1].Stroke = new SolidColorBrush(lineColor);
-            ArrowLine[edgeCount - 1].StrokeThickness = 2;
-            ArrowLine[edgeCount - 1].X1 = v1.CenterByX;
-            ArrowLine[edgeCount - 1].Y1 = v1.CenterByY;
-            ArrowLine[edgeCount - 1].X2 = v2.CenterByX;
-            ArrowLine[edgeCount - 1].Y2 = v2.CenterByY;
+            Array.Resize(ref arrowLine, edgeCount);
+            arrowLine[edgeCount - 1] = new ArrowLine();
+            edge[edgeCount - 1] = new Edge(arrowLine[edgeCount - 1], v1, v2) ;
+            arrowLine[edgeCount - 1].Stroke = new SolidColorBrush(lineColor);
+            arrowLine[edgeCount - 1].StrokeThickness = 2;
+            arrowLine[edgeCount - 1].X1 = v1.CenterByX;
+            arrowLine[edgeCount - 1].Y1 = v1.CenterByY;
+            arrowLine[edgeCount - 1].X2 = v2.CenterByX;
+            arrowLine[edgeCount - 1].Y2 = v2.CenterByY;
             // The weight is stored on the edge even when it is not positive and no label is drawn.
             edge[edgeCount - 1].Weight = Weight;
             if (Weight > 0)
@@ -209,7 +209,7 @@ namespace GraphDrawer
                 Canvas.SetTop(label[edgeCount - 1], c);
                 canvas.Children.Add(label[edgeCount - 1]);
             }
-            canvas.Children.Add(ArrowLine[edgeCount - 1]);
+            canvas.Children.Add(arrowLine[edgeCount - 1]);
         }
     }
     class GraphState
