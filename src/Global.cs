@@ -119,7 +119,7 @@ namespace GraphDrawer
             Panel.SetZIndex(line[edgeCount - 1], -5);
             canvas.Children.Add(line[edgeCount - 1]);
         }
-        public static void AddEdge(Canvas canvas, Vertex v1, Vertex v2, System.Windows.Media.Color lineColor, int weight)
+        public static void AddEdge(Canvas canvas, Vertex v1, Vertex v2, Color lineColor, int weight)
         {
             edgeCount++;
             Array.Resize(ref edge, edgeCount);
@@ -173,7 +173,7 @@ namespace GraphDrawer
             canvas.Children.Add(arrowLine[edgeCount - 1]);
 
         }
-        public static void AddArrowedEdge(Canvas canvas, Vertex v1, Vertex v2, System.Windows.Media.Color lineColor,int Weight)
+        public static void AddArrowedEdge(Canvas canvas, Vertex v1, Vertex v2, Color lineColor, int weight)
         {
             edgeCount++;
             Array.Resize(ref edge, edgeCount);
@@ -189,8 +189,8 @@ namespace GraphDrawer
             arrowLine[edgeCount - 1].X2 = v2.CenterByX;
             arrowLine[edgeCount - 1].Y2 = v2.CenterByY;
             // The weight is stored on the edge even when it is not positive and no label is drawn.
-            edge[edgeCount - 1].Weight = Weight;
-            if (Weight > 0)
+            edge[edgeCount - 1].Weight = weight;
+            if (weight > 0)
             {
                 Brush b = Brushes.Black;
                 label[edgeCount - 1] = new Label()
@@ -200,7 +200,7 @@ namespace GraphDrawer
                     Background = Brushes.White,
                     BorderBrush = new SolidColorBrush(lineColor),
                     BorderThickness = new Thickness(2),
-                    Content = Weight.ToString()
+                    Content = weight.ToString()
                 };
                 double a = Edge.GetCenterByX(edge[edgeCount - 1]);
                 double c = Edge.GetCenterByY(edge[edgeCount - 1]);
