@@ -131,24 +131,21 @@ namespace GraphDrawer
             // A weight of zero or less gets no label, so its slot in label stays null.
             if (weight > 0)
             {
-                Brush b = Brushes.Black;
                 label[edgeCount - 1] = new Label()
                 {
                     FontSize=16,
-                    Foreground = b,
+                    Foreground = Brushes.Black,
                     Background = Brushes.White,
                     BorderBrush = new SolidColorBrush(lineColor),
                     BorderThickness = new Thickness(2),
                     Content = weight.ToString()
                 };
-                // The label's top-left corner, not its centre, is placed at the midpoint of the
-                // edge.
-                double a = Edge.GetCenterByX(edge[edgeCount - 1]);
-                double c = Edge.GetCenterByY(edge[edgeCount - 1]);
                 // Z-index 3 keeps the label above the line but below vertex dots at 10.
                 Panel.SetZIndex(label[edgeCount - 1], 3);
-                Canvas.SetLeft(label[edgeCount - 1], a);
-                Canvas.SetTop(label[edgeCount - 1], c);
+                // The label's top-left corner, not its centre, is placed at the midpoint of the
+                // edge.
+                Canvas.SetLeft(label[edgeCount - 1], Edge.GetCenterByX(edge[edgeCount - 1]));
+                Canvas.SetTop(label[edgeCount - 1], Edge.GetCenterByY(edge[edgeCount - 1]));
                 canvas.Children.Add(label[edgeCount - 1]);
             }
             canvas.Children.Add(line[edgeCount - 1]);
@@ -192,21 +189,18 @@ namespace GraphDrawer
             edge[edgeCount - 1].Weight = weight;
             if (weight > 0)
             {
-                Brush b = Brushes.Black;
                 label[edgeCount - 1] = new Label()
                 {
                     FontSize = 16,
-                    Foreground = b,
+                    Foreground = Brushes.Black,
                     Background = Brushes.White,
                     BorderBrush = new SolidColorBrush(lineColor),
                     BorderThickness = new Thickness(2),
                     Content = weight.ToString()
                 };
-                double a = Edge.GetCenterByX(edge[edgeCount - 1]);
-                double c = Edge.GetCenterByY(edge[edgeCount - 1]);
                 Panel.SetZIndex(label[edgeCount - 1], 3);
-                Canvas.SetLeft(label[edgeCount - 1], a);
-                Canvas.SetTop(label[edgeCount - 1], c);
+                Canvas.SetLeft(label[edgeCount - 1], Edge.GetCenterByX(edge[edgeCount - 1]));
+                Canvas.SetTop(label[edgeCount - 1], Edge.GetCenterByY(edge[edgeCount - 1]));
                 canvas.Children.Add(label[edgeCount - 1]);
             }
             canvas.Children.Add(arrowLine[edgeCount - 1]);
